@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class CitySound : MonoBehaviour {
+
+
+	// Use this for initialization
+	void Start () {
+
+		// A stored Sound of 1 means sound is off; any other value, including a missing key, plays
+		// the ambience.
+		if(PlayerPrefs.GetInt("Sound")==1){
+			return;
+		}else{
+			GetComponent<AudioSource>().Play();
+		}
+	
+	}
+}

@@ -1,0 +1,47 @@
+using UnityEngine;
+
+public class GUIControllerLeft : MonoBehaviour {
+
+	public float torque;
+
+	private Rigidbody rb;
+	private GameObject plate1;
+
+	// Use this for initialization
+	void Start () {
+		plate1 = GameObject.FindWithTag ("Plate");
+		rb = plate1.GetComponent<Rigidbody> ();
+	}
+	
+	/// <summary>
+	/// FixedUpdate can run several times per frame with the same touch data. Each run adds torque
+	/// again.
+	/// </summary>
+	void FixedUpdate () {
+
+		if(Input.touches.Length<=0){
+			// NOTHING HAPPENS
+		
+		
+		}else{
+			for (int i=0; i<Input.touchCount; ++i) {
+				
+				
+				//LEFT
+				if(gameObject.GetComponent<GUITexture>().HitTest(Input.GetTouch(i).position)){
+					if(Input.GetTouch(i).phase == TouchPhase.Began){
+						
+						// With torque 50 and a 0.02 step, each touch adds 1 per step.
+						rb.AddRelativeTorque(Vector3.forward *torque *Time.fixedDeltaTime);
+					}if(Input.GetTouch(i).phase == TouchPhase.Stationary){
+						
+						rb.AddRelativeTorque(Vector3.forward *torque *Time.fixedDeltaTime);
+					}if(Input.GetTouch(i).phase == TouchPhase.Moved){
+						
+						rb.AddRelativeTorque(Vector3.forward *torque *Time.fixedDeltaTime);
+					}
+				}
+			}
+		}
+	}
+}
