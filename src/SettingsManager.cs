@@ -135,7 +135,7 @@ public class SettingsManager : MonoBehaviour
         PlayerPrefs.DeleteKey("LetersWhole");
     }
     public void setToZeroScore() {
-        PlayerPrefs.DeleteKey("TempForBigAd2");
+        PlayerPrefs.DeleteKey("Score");
     }
 
    
