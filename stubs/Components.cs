@@ -60,9 +60,10 @@ namespace UnityEngine
             var all = Colliders();
             var now = new List<(Collider, Collider)>();
             for (int i = 0; i < all.Count; i++)
-                for (int j = i + 1; j < all.Count; j++)
-                    if ((all[i].isTrigger || all[j].isTrigger) && all[i].gameObject != all[j].gameObject && Overlap(all[i], all[j]))
-                        now.Add((all[i], all[j]));
+                if (all[i].isTrigger)
+                    for (int j = 0; j < all.Count; j++)
+                        if ((!all[j].isTrigger || j > i) && all[i].gameObject != (object)all[j].gameObject && Overlap(all[i], all[j]))
+                            now.Add((all[i], all[j]));
             var gone = touching.Where(p => !now.Contains(p)).ToList();
             foreach (var p in gone)
             {
