@@ -289,7 +289,7 @@ namespace UnityEngine
         public static IEnumerable<GameObject> Objects => objects.Where(g => !g.destroyed).ToList();
         internal static IEnumerable<GameObject> Live() => objects.Where(g => g.activeInHierarchy).ToList();
         internal static IEnumerable<Object> Find(Type type) =>
-            Live().SelectMany(g => g.components).Where(c => type.IsInstanceOfType(c) && !(c is Behaviour b && !b.enabled)).Cast<Object>();
+            Live().SelectMany(g => g.components).Where(type.IsInstanceOfType).Cast<Object>();
 
         static IEnumerable<GameObject> Tree(GameObject go) =>
             new[] { go }.Concat(go.transform.children.SelectMany(c => Tree(c.gameObject)));

@@ -21,6 +21,7 @@ static class Play
     public static void Do(params string[] lines)
     {
         foreach (var line in lines) Commands.Run(line);
+        Assert.DoesNotContain(Engine.Output, l => l.StartsWith("error in "));
     }
 
     public static string Scene => SceneManager.GetActiveScene().name;

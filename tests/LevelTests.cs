@@ -268,6 +268,25 @@ public class LevelTests
         Assert.True(After[effect](controls));
     }
 
+    [Theory]
+    [InlineData(5, -1, 1)]
+    [InlineData(6, -1, -1)]
+    public void Bubbles_TiltSwapsTurnTheTorqueRound_AnglesBothAxes_LeftRightOnlyZ(int effect, int zSign, int xSign)
+    {
+        Level(9);
+        UnityEngine.Random.Source = new Fixed(effect);
+        Countdown();
+        At(9.7f);
+        Tap(Bubble(Scenes.BubbleLayer1));
+        Do("frames 1");
+        var before = Plate.angularVelocity;
+        Do("tilt -0.2 -0.1", "frames 6"); // Controller2Accelerometer would turn +z and -x
+        var turn = Plate.angularVelocity - before;
+        Assert.Equal(zSign, Math.Sign(turn.z));
+        Assert.Equal(xSign, Math.Sign(turn.x));
+        Assert.Equal(2 * Math.Abs(turn.x), Math.Abs(turn.z), 3);
+    }
+
     [Fact]
     public void Bubbles_AppearAtNineAndAHalfSecondsForTwoAndAHalf_EverySeventeen_AndTheParticleFliesToThePlate()
     {
