@@ -36,21 +36,21 @@ public static partial class Scenes
         return go;
     }
 
-    static void Sound<T>(string name) where T : Component
+    static void Sound(string name, Type script)
     {
         var go = Obj(name);
         go.AddComponent<AudioSource>();
-        go.AddComponent<T>();
+        go.AddComponent(script);
     }
 
     static void Level(int index)
     {
         // Sounds and scenery first: PauseButtonManager pauses what has started playing before it.
-        Sound<GameplayMusic1>("GameplayMusic");
-        if (index == 9) Sound<Endless1Sound>("Endless1Sound");
+        Sound("GameplayMusic", typeof(GameplayMusic1));
+        if (index == 9) Sound("Endless1Sound", typeof(Endless1Sound));
         if (index == 10)
         {
-            Sound<CitySound>("CitySound");
+            Sound("CitySound", typeof(CitySound));
             foreach (var walker in new[] { typeof(HumanWalk1), typeof(HumanWalk2), typeof(HumanWalk3) })
             {
                 var human = Obj(walker.Name);
@@ -58,15 +58,11 @@ public static partial class Scenes
                 human.AddComponent(walker);
             }
         }
-        if (index == 11) Sound<JungleSound>("JungleSound");
+        if (index == 11) Sound("JungleSound", typeof(JungleSound));
         if (index == 12)
         {
             foreach (var sound in new[] { typeof(SubwaySound1), typeof(SubwaySound2), typeof(SubwaySound3), typeof(SubwaySound4) })
-            {
-                var go = Obj(sound.Name);
-                go.AddComponent<AudioSource>();
-                go.AddComponent(sound);
-            }
+                Sound(sound.Name, sound);
             var train = Make<TrainStart>("Train");
             train.targetft = Obj("TrainTarget").transform;
             train.targetft.position = new Vector3(0, 0, 50);
