@@ -240,9 +240,6 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (var go in objects.ToList()) Remove(go);
-            objects = new List<GameObject>();
-            behaviours = new List<MonoBehaviour>();
-            coroutines = new List<Coroutine>();
             timed = new List<(Object, double)>();
             doomed = new List<Object>();
             scenes.Clear();
