@@ -102,6 +102,7 @@ public static class Commands
     {
         null => "null",
         UnityEngine.Object o => o == null ? "destroyed" : o.name,
+        Material m => Describe(m.mainTexture),
         Array arr => $"[{arr.Length}]",
         IFormattable f => f.ToString(null, Inv),
         _ => v.ToString(),

@@ -15,7 +15,7 @@ public class LevelTests
     {
         Level(level);
         PlayerPrefs.SetInt("Controls", controls);
-        PlayerPrefs.SetInt("PlateColor", 3);
+        PlayerPrefs.SetInt("PlateColor", 19);
         PlayerPrefs.SetInt("Translation", 1);
         QualitySettings.SetQualityLevel(3, true);
         Do("frames 1");
@@ -24,7 +24,13 @@ public class LevelTests
         Assert.False(C<AudioSource>("GameplayMusic").isPlaying);
         Assert.False(O("PauseButton").activeSelf);
         Assert.Equal("Готуйсь", C<Text>("ready").text);
-        Assert.Equal("Col_Blue3", C<MeshRenderer>("Plate").material.mainTexture.name);
+        var was = Console.Out;
+        var seen = new System.IO.StringWriter();
+        Console.SetOut(seen);
+        Do("inspect Plate", "inspect PlateMiddle", "inspect PlateBottom");
+        Console.SetOut(was);
+        Assert.Equal(new[] { "material = Col_Black2", "material = Col_Pink1", "material = Col_Black2" },
+            seen.ToString().Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("material = ")));
         Assert.True(O("gCover0").activeSelf && C<MeshRenderer>("waterLow").enabled);
         Assert.False(C<MeshRenderer>("replacementgCover").enabled);
         Assert.Equal(controls == 1 ? 7.5f : 10f, Plate.angularDrag);
