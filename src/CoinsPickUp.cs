@@ -44,7 +44,6 @@ public class CoinsPickUp : MonoBehaviour {
 			    && (!IsPointerOverUIObject ()) && t.phase == TouchPhase.Began)  {
 				if(!BubbleCoinDouble){
 					PickUp();
-					Instantiate(PickUpParticle, hitObj.transform.position, new Quaternion());
 				}else{
 					// With BubbleCoinDouble set, each tapped coin is worth 2.
 					PickUpDouble();

@@ -60,6 +60,9 @@ public class FluidDetecPlayerM : MonoBehaviour {
 				} else if (arrayOfFluid.Length >= 11){
 					PlayerPrefs.SetFloat("LetersWhole", plusleters + le3);
 					plusleters2 = le3;
+				} else {
+					PlayerPrefs.SetFloat("LetersWhole", plusleters);
+					plusleters2 = 0f;
 				}
 					
 			}

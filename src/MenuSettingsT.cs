@@ -28,6 +28,11 @@ public class MenuSettingsT : MonoBehaviour {
 	public Text litres;
 	public Text metres;
 	public Text backbutton;
+	int qualitysettingsSize, qualitynormalSize, controlsSize;
+
+	void Start (){
+		qualitysettingsSize=qualitysettings.fontSize; qualitynormalSize=qualitynormal.fontSize; controlsSize=controls.fontSize;
+	}
 
 	void Update (){
 
@@ -36,9 +41,9 @@ public class MenuSettingsT : MonoBehaviour {
 			// labels unchanged.
 			if(PlayerPrefs.GetInt("Translation")==0){
 				language.text="Language:";
-				qualitysettings.text="quality settings:";
+				qualitysettings.text="quality settings:"; qualitysettings.fontSize=qualitysettingsSize;
 				qualitylow.text="Low";
-				qualitynormal.text="Normal";
+				qualitynormal.text="Normal"; qualitynormal.fontSize=qualitynormalSize;
 				qualityhight.text="Hight";
 				qualityultra.text="Ultra";
 				sound.text="sound:";
@@ -47,7 +52,7 @@ public class MenuSettingsT : MonoBehaviour {
 				music.text="music:";
 				musicon.text="On";
 				musicoff.text="Off";
-				controls.text="plate control:";
+				controls.text="plate control:"; controls.fontSize=controlsSize;
 				controlstilt.text="Tilt";
 				controlstouch.text="Touch";
 				settozero.text="Set To Zero?";
@@ -58,8 +63,8 @@ public class MenuSettingsT : MonoBehaviour {
 
 			}else if(PlayerPrefs.GetInt("Translation")==1){
 				language.text="Мова:";
-				// Font sizes are changed only in the Ukrainian and Russian branches. The English
-				// branch never sets them.
+				// The Ukrainian and Russian branches make some fonts smaller. The English branch
+				// sets back the sizes the scene started with.
 				qualitysettings.text="графiчнi налаштування:"; qualitysettings.fontSize=12;
 				qualitylow.text="Низькi";
 				qualitynormal.text="Нормальнi"; qualitynormal.fontSize=13;

@@ -165,12 +165,12 @@ public class PauseButtonManager : MonoBehaviour
 		PauseButton.SetActive(true);
 	}
 	/// <summary>
-	/// Losing focus or being sent to the background opens the pause menu.
+	/// Losing focus or being sent to the background opens the pause menu, unless the run has ended.
 	/// </summary>
 	private void OnApplicationFocus(bool hasFocus)
     {
         isPaused = !hasFocus;
-        if (isPaused)
+        if (isPaused && !EndGameMenu.activeSelf)
         {
 			PauseButt();
         }
@@ -179,7 +179,7 @@ public class PauseButtonManager : MonoBehaviour
     private void OnApplicationPause(bool pauseStatus)
     {
         isPaused = pauseStatus;
-        if (isPaused)
+        if (isPaused && !EndGameMenu.activeSelf)
         {
 			PauseButt();
         }
@@ -378,8 +378,8 @@ public class PauseButtonManager : MonoBehaviour
 
 		if (sceneeeeee2PAU == "endlessmap1")
 		{
-			// The endless best distance is stored as a running sum with this run's value.
-			PlayerPrefs.SetFloat("MaxMetersE1", plusMaxMendls1 + Singleton<MainManager>.Instance.MaxMetersEndls1);
+			// The endless best distance is kept as the larger of the stored value and this run's.
+			PlayerPrefs.SetFloat("MaxMetersE1", Mathf.Max(plusMaxMendls1, Singleton<MainManager>.Instance.MaxMetersEndls1));
 		}
 
 		// Reset before loading so the next scene does not start frozen.
@@ -413,7 +413,7 @@ public class PauseButtonManager : MonoBehaviour
 
 		if (sceneeeeee2PAUShop == "endlessmap1")
 		{
-			PlayerPrefs.SetFloat("MaxMetersE1", plusMaxMendls1 + Singleton<MainManager>.Instance.MaxMetersEndls1);
+			PlayerPrefs.SetFloat("MaxMetersE1", Mathf.Max(plusMaxMendls1, Singleton<MainManager>.Instance.MaxMetersEndls1));
 		}
 
 		Time.timeScale = 1f;
@@ -440,7 +440,7 @@ public class PauseButtonManager : MonoBehaviour
 
 		if (sceneeeeee2PAU == "endlessmap1")
 		{
-			PlayerPrefs.SetFloat("MaxMetersE1", plusMaxMendls1 + Singleton<MainManager>.Instance.MaxMetersEndls1);
+			PlayerPrefs.SetFloat("MaxMetersE1", Mathf.Max(plusMaxMendls1, Singleton<MainManager>.Instance.MaxMetersEndls1));
 		}
 
 		Time.timeScale = 1f;

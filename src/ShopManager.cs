@@ -1297,9 +1297,7 @@ public class ShopManager : MonoBehaviour
     /// </summary>
     public void PlayAd()
     {
-        // Advertisement.IsReady() with no argument asks about the default placement, while the
-        // call below shows the "rewardedVideo" placement by name.
-        if (Advertisement.IsReady())
+        if (Advertisement.IsReady("rewardedVideo"))
       {
         // resultCallback runs after the ad closes, with Finished, Skipped or Failed.
         Advertisement.Show("rewardedVideo", new ShowOptions {
@@ -1714,5 +1712,6 @@ public class ShopManager : MonoBehaviour
         } else {
             action(true);
         }
+        www.Dispose();
     }
 }

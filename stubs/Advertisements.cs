@@ -18,7 +18,7 @@ namespace UnityEngine.Advertisements
         /// <summary> For a test only: one ad becomes ready and ends with this result. </summary>
         public static void MakeReadyForTest(ShowResult result) => ready = result;
 
-        public static bool IsReady() => ready.HasValue;
+        public static bool IsReady(string placementId) => ready.HasValue;
 
         public static void Show(string placementId, ShowOptions showOptions)
         {

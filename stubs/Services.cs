@@ -105,6 +105,7 @@ namespace UnityEngine
         public string error = "no network on this machine";
         public bool isDone => true;
         public WWW(string url) { }
+        public void Dispose() { }
     }
 
     /// <summary> The social platform that Play Games fills: sign-in, achievements, scores. </summary>

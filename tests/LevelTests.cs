@@ -121,7 +121,7 @@ public class LevelTests
     }
 
     [Fact]
-    public void Fluid_ABallOffThePlateIsDestroyed_AndNoneLeftEndsTheRunAndSavesTotals()
+    public void Fluid_ABallOffThePlateIsDestroyed_AndNoneLeftEndsTheRunAndSavesTotals_AndLosingFocusThenOpensNoPause()
     {
         Level(10);
         PlayerPrefs.SetInt("CheckPcity", 2);
@@ -136,6 +136,8 @@ public class LevelTests
         Assert.True(O("PauseButton").activeSelf);
         Do("spill 40", "frames 3");
         Assert.Equal(0, Balls);
+        Do("focus 0", "focus 1");
+        Assert.False(O("PauseMenu").activeSelf);
         Assert.True(O("EndGameMenu").activeSelf);
         Assert.False(O("PauseButton").activeSelf || O("coinsTextInGame").activeSelf);
         Assert.True(Time.timeScale < 1e-6f);
@@ -392,14 +394,14 @@ public class LevelTests
     }
 
     [Theory]
-    [InlineData("BacktoMenuInPauseMYes 3", "MenuStart")]
-    [InlineData("EnterShop 4", "MenuShop")]
-    [InlineData("BacktoMenu 3", "MenuStart")]
-    public void Pause_EveryFifthExitShowsTheInterstitial_AndTheEndlessRecordIsSaved(string exit, string scene)
+    [InlineData("BacktoMenuInPauseMYes 3", "MenuStart", 10f)]
+    [InlineData("EnterShop 4", "MenuShop", 1f)]
+    [InlineData("BacktoMenu 3", "MenuStart", 10f)]
+    public void Pause_EveryFifthExitShowsTheInterstitial_AndTheEndlessRecordKeepsTheLonger(string exit, string scene, float best)
     {
         Level(9);
         PlayerPrefs.SetInt("TempForBigAd2", 4);
-        PlayerPrefs.SetFloat("MaxMetersE1", 10);
+        PlayerPrefs.SetFloat("MaxMetersE1", best);
         Countdown();
         WalkTo(2);
         float walked = Z;
@@ -407,7 +409,7 @@ public class LevelTests
         Assert.Equal(scene, Scene);
         Assert.Equal(1, admob.Admob.Instance().InterstitialsShown);
         Assert.Equal(0, PlayerPrefs.GetInt("TempForBigAd2"));
-        Assert.Equal(10 + walked, PlayerPrefs.GetFloat("MaxMetersE1"), 3);
+        Assert.Equal(Mathf.Max(best, walked), PlayerPrefs.GetFloat("MaxMetersE1"), 3);
     }
 
     [Fact]
