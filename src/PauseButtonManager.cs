@@ -94,12 +94,10 @@ public class PauseButtonManager : MonoBehaviour
 		plusmeters = PlayerPrefs.GetFloat("MetersWhole");
 		plusScoreAll = PlayerPrefs.GetFloat("Score");
 		plusMaxMendls1 = PlayerPrefs.GetFloat("MaxMetersE1");
-		Scene scenecheckforcheckP2 = SceneManager.GetActiveScene();
-
-		string sceneeecheckCheckP2 = scenecheckforcheckP2.name;
+		string sceneName = SceneManager.GetActiveScene().name;
 
 		// The checkpoint mark is only kept in the endless map.
-		if (sceneeecheckCheckP2 != "endlessmap1")
+		if (sceneName != "endlessmap1")
 		{
 		CheckPmark2.SetActive(false);
 		}
@@ -210,13 +208,11 @@ public class PauseButtonManager : MonoBehaviour
 		Color colorOne3 = EasterEggEnd.color;
 		colorOne3.a = 255f;
 
-		Scene sceneeePause = SceneManager.GetActiveScene();
-
-		string sceneeePaAuse = sceneeePause.name;
+		string sceneName = SceneManager.GetActiveScene().name;
 		// The endless map has no stars or egg, so the panel and egg image are hidden there.
-		if (sceneeePaAuse != "endlessmap1")
+		if (sceneName != "endlessmap1")
 		{
-			if (sceneeePaAuse == "location1-city")
+			if (sceneName == "location1-city")
 			{
 					// Values other than 1, 2 or 3 leave the stars as set in the scene.
 					if (PlayerPrefs.GetInt("CheckPcity") == 1)
@@ -237,7 +233,7 @@ public class PauseButtonManager : MonoBehaviour
 			}
 
 
-			if (sceneeePaAuse == "location2-forestjungle")
+			if (sceneName == "location2-forestjungle")
 			{
 				if (PlayerPrefs.GetInt("CheckPforest") == 1)
 				{
@@ -256,7 +252,7 @@ public class PauseButtonManager : MonoBehaviour
 				}
 			}
 
-			if (sceneeePaAuse == "location3-subway")
+			if (sceneName == "location3-subway")
 			{
 					if (PlayerPrefs.GetInt("CheckPsubway") == 1)
 					{
@@ -277,7 +273,7 @@ public class PauseButtonManager : MonoBehaviour
 
 			StarsStoryPanel.SetActive(true);
 
-			if (sceneeePaAuse == "location1-city")
+			if (sceneName == "location1-city")
 			{
 				if (PlayerPrefs.GetInt("eeCity") == 1)
 				{
@@ -286,7 +282,7 @@ public class PauseButtonManager : MonoBehaviour
 				}
 			}
 
-			if (sceneeePaAuse == "location2-forestjungle")
+			if (sceneName == "location2-forestjungle")
 			{
 				if (PlayerPrefs.GetInt("eeForest") == 1)
 				{
@@ -295,7 +291,7 @@ public class PauseButtonManager : MonoBehaviour
 				}
 			}
 
-			if (sceneeePaAuse == "location3-subway")
+			if (sceneName == "location3-subway")
 			{
 				if (PlayerPrefs.GetInt("eeSubway") == 1)
 				{
@@ -372,11 +368,9 @@ public class PauseButtonManager : MonoBehaviour
 
 		}
 
-		Scene scenecheckforee2Pau = SceneManager.GetActiveScene();
+		string sceneName = SceneManager.GetActiveScene().name;
 
-		string sceneeeeee2PAU = scenecheckforee2Pau.name;
-
-		if (sceneeeeee2PAU == "endlessmap1")
+		if (sceneName == "endlessmap1")
 		{
 			// The endless best distance is kept as the larger of the stored value and this run's.
 			PlayerPrefs.SetFloat("MaxMetersE1", Mathf.Max(plusMaxMendls1, Singleton<MainManager>.Instance.MaxMetersEndls1));
@@ -407,11 +401,9 @@ public class PauseButtonManager : MonoBehaviour
 
 		}
 
-		Scene scenecheckforee2Pau2Sh = SceneManager.GetActiveScene();
+		string sceneName = SceneManager.GetActiveScene().name;
 
-		string sceneeeeee2PAUShop = scenecheckforee2Pau2Sh.name;
-
-		if (sceneeeeee2PAUShop == "endlessmap1")
+		if (sceneName == "endlessmap1")
 		{
 			PlayerPrefs.SetFloat("MaxMetersE1", Mathf.Max(plusMaxMendls1, Singleton<MainManager>.Instance.MaxMetersEndls1));
 		}
@@ -434,11 +426,9 @@ public class PauseButtonManager : MonoBehaviour
 
 		}
 
-		Scene scenecheckforee2Pau2 = SceneManager.GetActiveScene();
+		string sceneName = SceneManager.GetActiveScene().name;
 
-		string sceneeeeee2PAU = scenecheckforee2Pau2.name;
-
-		if (sceneeeeee2PAU == "endlessmap1")
+		if (sceneName == "endlessmap1")
 		{
 			PlayerPrefs.SetFloat("MaxMetersE1", Mathf.Max(plusMaxMendls1, Singleton<MainManager>.Instance.MaxMetersEndls1));
 		}
@@ -516,12 +506,10 @@ public class PauseButtonManager : MonoBehaviour
 		EndGameMenu.SetActive(true);
 		PauseButton.SetActive(false);
 		
-		Scene sceneeeend = SceneManager.GetActiveScene();
-		
-		string sceneeeeeee = sceneeeend.name;
-		if (sceneeeeeee != "endlessmap1")
+		string sceneName = SceneManager.GetActiveScene().name;
+		if (sceneName != "endlessmap1")
 		{
-			if (sceneeeeeee == "location1-city")
+			if (sceneName == "location1-city")
 			{
 				if (PlayerPrefs.GetInt("CheckPcity") == 1)
 				{
@@ -541,7 +529,7 @@ public class PauseButtonManager : MonoBehaviour
 			}
 
 
-			if (sceneeeeeee == "location2-forestjungle")
+			if (sceneName == "location2-forestjungle")
 			{
 					if (PlayerPrefs.GetInt("CheckPforest") == 1)
 				{
@@ -561,7 +549,7 @@ public class PauseButtonManager : MonoBehaviour
 			}
 
 
-			if (sceneeeeeee == "location3-subway")
+			if (sceneName == "location3-subway")
 				{
 					if (PlayerPrefs.GetInt("CheckPsubway") == 1)
 					{
@@ -582,7 +570,7 @@ public class PauseButtonManager : MonoBehaviour
 
 			StarsStoryPanel.SetActive(true);
 			
-			if (sceneeeeeee == "location1-city")
+			if (sceneName == "location1-city")
 				{
 					if (PlayerPrefs.GetInt("eeCity") == 1)
 					{
@@ -591,7 +579,7 @@ public class PauseButtonManager : MonoBehaviour
 					}
 				}
 
-				if (sceneeeeeee == "location2-forestjungle")
+				if (sceneName == "location2-forestjungle")
 				{
 					if (PlayerPrefs.GetInt("eeForest") == 1)
 					{
@@ -600,7 +588,7 @@ public class PauseButtonManager : MonoBehaviour
 					}
 				}
 
-				if (sceneeeeeee == "location3-subway")
+				if (sceneName == "location3-subway")
 				{
 					if (PlayerPrefs.GetInt("eeSubway") == 1)
 					{
