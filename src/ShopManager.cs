@@ -183,8 +183,7 @@ public class ShopManager : MonoBehaviour
     float adPlusLitres = 1.2f;
 
     /// <summary>
-    /// Price charged for each of skins 2 to 20. It is paired with the literal threshold 3 in
-    /// Update.
+    /// Price charged for each of skins 2 to 20, and the balance Update asks for before a purchase.
     /// </summary>
     float MinusLitres = 3;
 
@@ -272,10 +271,7 @@ public class ShopManager : MonoBehaviour
 
         //Litres to pay in shop
         plusLitres5 = PlayerPrefs.GetFloat("LetersWhole");
-        // The threshold is the literal 3, while the price charged on purchase is MinusLitres, also
-        // 3. Change the two together. If the price became 5 and this check stayed at 3, a balance
-        // of 4.0 would pass and be saved as -1.0.
-        if(PlayerPrefs.GetFloat("LetersWhole") >= 3)
+        if(PlayerPrefs.GetFloat("LetersWhole") >= MinusLitres)
         {
             litersCheck1 = true;
         }else{
