@@ -12,7 +12,7 @@ public class HumanWalk1 : MonoBehaviour
 	// Start is called before the first frame update
 	void Start()
 	{
-		anim1 = gameObject.GetComponent(typeof(Animator)) as Animator;
+		anim1 = gameObject.GetComponent<Animator>();
 
 		anim1.enabled = false;
 

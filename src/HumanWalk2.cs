@@ -12,7 +12,7 @@ public class HumanWalk2 : MonoBehaviour
 	// Start is called before the first frame update
 	void Start()
 	{
-		anim2 = gameObject.GetComponent(typeof(Animator)) as Animator;
+		anim2 = gameObject.GetComponent<Animator>();
 
 		anim2.enabled = false;
 

@@ -12,7 +12,7 @@ public class HumanWalk3 : MonoBehaviour
 	// Start is called before the first frame update
 	void Start()
 	{
-		anim3 = gameObject.GetComponent(typeof(Animator)) as Animator;
+		anim3 = gameObject.GetComponent<Animator>();
 
 		anim3.enabled = false;
 
