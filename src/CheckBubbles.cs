@@ -10,8 +10,7 @@ public class CheckBubbles : MonoBehaviour {
 		transform.GetChild(3).gameObject.SetActive(true);
 		transform.GetChild(4).gameObject.SetActive(true);
 
-		Scene curScene = SceneManager.GetActiveScene();
-		string scName = curScene.name;
+		string scName = SceneManager.GetActiveScene().name;
 
 			if (scName != "endlessmap1") {
 

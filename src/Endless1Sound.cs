@@ -28,8 +28,7 @@ public class Endless1Sound : MonoBehaviour {
 	void Update() {
 
 		if (msIstrue == false) {
-			Scene curScene = SceneManager.GetActiveScene();
-			string scName = curScene.name;
+			string scName = SceneManager.GetActiveScene().name;
 
 			// Reaching LoadingScene ends the persistent instance, so the next level starts its own
 			// copy.

@@ -22,8 +22,7 @@ public class MenuMusic : MonoBehaviour {
 	}
 	void Update() {
 
-		Scene curScene = SceneManager.GetActiveScene();
-		string scName = curScene.name;
+		string scName = SceneManager.GetActiveScene().name;
 	
 		// The menu track is dropped on LoadingScene, which also clears the static slot for the
 		// next menu.

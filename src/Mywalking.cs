@@ -38,8 +38,7 @@ public class Mywalking : MonoBehaviour
     {
         playerZtransform = GetComponent<Transform>();
 
-        Scene scene = SceneManager.GetActiveScene();
-        switch (scene.name)
+        switch (SceneManager.GetActiveScene().name)
         {
             case "endlessmap1":
                 // Achievements and the endless record are tracked only in the scene endlessmap1.

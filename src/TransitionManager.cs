@@ -22,8 +22,7 @@ public class TransitionManager : MonoBehaviour
         // repeated presses in the same scene store the same number.
         CountToBigAd = PlayerPrefs.GetInt("TempForBigAd");
 
-        Scene scene = SceneManager.GetActiveScene();
-        switch (scene.name)
+        switch (SceneManager.GetActiveScene().name)
         {
             case "MenuStart":
                 NeedPrvStar.enabled = false;

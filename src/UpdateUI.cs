@@ -32,8 +32,7 @@ public class UpdateUI : MonoBehaviour {
 	/// </summary>
 	void Start() {
 
-		Scene thisScene = SceneManager.GetActiveScene ();
-		string cSceneN = thisScene.name;
+		string cSceneN = SceneManager.GetActiveScene().name;
 
 		if (cSceneN != "endlessmap1") {
 			letersText.enabled = false;
